@@ -413,4 +413,79 @@ namespace DTKVideoCapLib
 		VCS_Stopped = 1,
 		VCS_Stopping = 4
 	}
+
+	/// <summary>
+	/// The coclass interfaces carry the Guid of their I-interface. CoClass names the class that
+	/// new creates, so new VideoCapture() makes a VideoCaptureClass.
+	/// </summary>
+	[ComImport, Guid("9CA41286-ED2E-456B-9A5C-164717A84DF9"), CoClass(typeof(VideoCaptureClass))]
+	public interface VideoCapture : IVideoCapture
+	{
+	}
+
+	/// <summary>
+	/// Frames are handed out by VideoCapture.GetCurrentFrame only, so there is no class to create.
+	/// </summary>
+	[ComImport, Guid("BDB5CFCC-22A5-4296-9D02-85485BEB39E0")]
+	public interface FrameImage : IFrameImage
+	{
+	}
+
+	[ComImport, Guid("32FBD980-57C3-416B-810C-E8A8FAF3B248"), CoClass(typeof(VideoDisplayControlClass))]
+	public interface VideoDisplayControl : IVideoDisplayControl
+	{
+	}
+
+	[ComImport, Guid("96DD6AF2-3802-43BF-A159-09BBA412FAFE"), CoClass(typeof(MotionZoneClass))]
+	public interface MotionZone : IMotionZone
+	{
+	}
+
+	[ComImport, Guid("0970CF50-678B-4E7F-A686-25F32D433072"), CoClass(typeof(MotionZoneCollectionClass))]
+	public interface MotionZoneCollection : IMotionZoneCollection
+	{
+	}
+
+	[ComImport, Guid("39A5483D-152C-4628-80D6-28DC92F97751"), CoClass(typeof(ImageOverlayClass))]
+	public interface ImageOverlay : IImageOverlay
+	{
+	}
+
+	[ComImport, Guid("95817658-0CDA-4B86-AC88-54591E232068"), CoClass(typeof(OverlayCollectionClass))]
+	public interface OverlayCollection : IOverlayCollection
+	{
+	}
+
+	[ComImport, Guid("890B4A72-9A2E-4113-9642-50D1383465CC"), CoClass(typeof(IPCameraClass))]
+	public interface IPCamera : IIPCamera
+	{
+	}
+
+	[ComImport, Guid("8A40EA7D-692C-40EE-9258-6436D1724739"), CoClass(typeof(VideoDeviceClass))]
+	public interface VideoDevice : IVideoDevice
+	{
+	}
+
+	[ComImport, Guid("6804FF4B-913B-4B82-A761-5CCAF6650205"), CoClass(typeof(OutputVideoFileClass))]
+	public interface OutputVideoFile : IOutputVideoFile
+	{
+	}
+
+	[ComImport, Guid("CBC37783-5C75-475B-8611-93C9CA7BD3EC"), CoClass(typeof(VideoCaptureUtilsClass))]
+	public interface VideoCaptureUtils : IVideoCaptureUtils
+	{
+	}
+
+	/// <summary>
+	/// The event interfaces declare no events, since nothing here subscribes to them.
+	/// </summary>
+	[ComVisible(false), TypeLibType((short) 0x10)]
+	public interface _IVideoCaptureEvents_Event
+	{
+	}
+
+	[ComVisible(false), TypeLibType((short) 0x10)]
+	public interface _IVideoDisplayControlEvents_Event
+	{
+	}
 }
