@@ -87,22 +87,23 @@ namespace MibeVio.Tests
             timer.Interval = 100;
             timer.Tick += (s, e) =>
             {
+                // The window opened last is the one on top.
+                Form top = null;
                 foreach (Form f in Application.OpenForms)
-                {
                     if (f.Modal && f.Visible)
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            shown += Field<string>(f, "msgbox_text") + "\n";
-                            f.Close();
-                        }
-                        else if (onDialog != null)
-                            onDialog(f);
-                        else
-                            f.Close();
-                        break;
-                    }
+                        top = f;
+                if (top == null)
+                    return;
+                timer.Stop();
+                if (top.GetType().Name == "MessageBoxForm")
+                {
+                    shown += Field<string>(top, "msgbox_text") + "\n";
+                    top.Close();
                 }
+                else if (onDialog != null)
+                    onDialog(top);
+                else
+                    top.Close();
             };
             timer.Start();
             button.PerformClick();
