@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace DTK.LPR
@@ -93,6 +95,23 @@ namespace DTK.LPR
 
             plates.RemoveAll(p => p.Right - p.Left + 1 < Settings.MinPlateWidth || p.Right - p.Left + 1 > Settings.MaxPlateWidth);
             return plates;
+        }
+
+        /// <summary>
+        /// The same reading as ReadFromFile, on a picture in memory.
+        /// </summary>
+        public List<LicensePlate> ReadFromImage(Image image)
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            image.Save(fileName, ImageFormat.Png);
+            try
+            {
+                return ReadFromFile(fileName);
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
         }
     }
 }

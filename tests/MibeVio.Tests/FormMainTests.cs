@@ -198,7 +198,7 @@ namespace MibeVio.Tests
 
                 key.Text = "KEY-1234";
                 Assert.Equal("License activation failed with error code 0x00000001\n", Harness.Modal(activate));
-                Harness.Modal(h.Find<Button>("btnRequestTrial"));
+                h.Find<Button>("btnRequestTrial").PerformClick();
                 Assert.Equal("KEY-1234", key.Text);
 
                 string systemId = null, refused = null;

@@ -77,8 +77,8 @@ namespace MibeVio.Tests
         }
 
         /// <summary>
-        /// Clicks a button that opens a modal window, and hands each window that opens to onDialog,
-        /// which closes it. Returns the texts of the message boxes shown.
+        /// Clicks a button that opens a modal window, and hands that window to onDialog, which
+        /// closes it. Returns the text of a message box instead.
         /// </summary>
         public static string Modal(Button button, Action<Form> onDialog = null)
         {
@@ -107,6 +107,8 @@ namespace MibeVio.Tests
             };
             timer.Start();
             button.PerformClick();
+            // A window may also open later, from a worker's BeginInvoke.
+            WaitFor(() => !timer.Enabled, 10000);
             timer.Stop();
             return shown;
         }
