@@ -30,7 +30,6 @@ namespace MibeVio
         {
             InitializeComponent();
             propertyGridExport.SelectedObject = exportSettings;
-            colImage.DefaultCellStyle.NullValue = null;
         }
 
         /// <summary>

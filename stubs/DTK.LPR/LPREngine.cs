@@ -31,12 +31,9 @@ namespace DTK.LPR
             ProcessStartInfo psi = new ProcessStartInfo("tesseract", "\"" + fileName + "\" stdout tsv");
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
             string tsv;
             using (Process p = Process.Start(psi))
             {
-                p.ErrorDataReceived += (s, e) => { };
-                p.BeginErrorReadLine();
                 tsv = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
             }
