@@ -29,12 +29,6 @@ namespace MibeVio
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-            Close();
-        }
-
         private void FormLPREngineSettings_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (this.DialogResult != DialogResult.OK && settings != null)
