@@ -23,8 +23,8 @@ namespace MibeVio
         LPRUtils utils = new LPRUtils();
         ExportSettings exportSettings = new ExportSettings();
         VideoCapture videoCapture = null;
-        // The last plate reported, for IgnoreDuplicates.
-        string lastPlateText = "";
+        // The plates read in the previous frame, for IgnoreDuplicates.
+        List<string> lastPlateTexts = new List<string>();
 
         public VideoModeControl()
         {
@@ -96,7 +96,7 @@ namespace MibeVio
             videoCapture.StartCapture();
 
             bThreadExitFlag = false;
-            lastPlateText = "";
+            lastPlateTexts.Clear();
             VideoCapture capture = videoCapture;
             // A background thread, so closing the window ends it.
             workerThreadVideo = new Thread(new ThreadStart(() => Worker(capture)));
@@ -160,13 +160,14 @@ namespace MibeVio
 
         private void ShowFrame(System.Drawing.Image image, List<LicensePlate> plates)
         {
+            List<string> plateTexts = new List<string>();
             foreach (LicensePlate p in plates)
             {
                 string sCountry = utils.GetCountryCode(p.CountryCode);
                 string text = p.Text + (p.Text2.Length > 0 ? " [" + p.Text2 + "]" : "") + (sCountry.Length > 0 ? " (" + sCountry + ")" : "");
-                if (exportSettings.IgnoreDuplicates && text == lastPlateText)
+                plateTexts.Add(text);
+                if (exportSettings.IgnoreDuplicates && lastPlateTexts.Contains(text))
                     continue;
-                lastPlateText = text;
 
                 System.Drawing.Image plateImage;
                 try
@@ -182,6 +183,7 @@ namespace MibeVio
 
                 Export(p, sCountry, image);
             }
+            lastPlateTexts = plateTexts;
 
             if (pictureBoxVideo.Image != null)
                 pictureBoxVideo.Image.Dispose();

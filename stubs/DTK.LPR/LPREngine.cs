@@ -1,5 +1,5 @@
-// Stand-in for the DTK LPR library's engine, which no package registry serves. The reading is
-// handed to Debian's tesseract: each text block it finds is one plate.
+// Stand-in for the plate-reading library's engine (namespace DTK.LPR), which no package registry
+// serves. The reading is handed to Debian's tesseract: each text block it finds is one plate.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,5 @@
-// Stand-in for the DTK LPR library's engine settings, which no package registry serves: only the
-// members MibeVio and this stand-in's engine use.
+// Stand-in for the plate-reading library's engine settings (namespace DTK.LPR), which no package
+// registry serves: only the members MibeVio and this stand-in's engine use.
 using System;
 using System.IO;
 using System.Xml;

@@ -1,5 +1,5 @@
-// Stand-in for the DTK LPR library's utilities, which no package registry serves: only the
-// members MibeVio calls.
+// Stand-in for the plate-reading library's utilities (namespace DTK.LPR), which no package registry
+// serves: only the members MibeVio calls.
 namespace DTK.LPR
 {
     public class LPRUtils

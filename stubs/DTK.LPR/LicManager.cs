@@ -1,6 +1,6 @@
-// Stand-in for the DTK LPR library's licence manager and its licence server, which cannot be had
-// here. Every request to the server is refused and no licence is ever reported; there is no key
-// that passes it.
+// Stand-in for the plate-reading library's licence manager (namespace DTK.LPR) and its licence
+// server, which cannot be had here. Every request to the server is refused and no licence is ever
+// reported; there is no key that passes it.
 using System;
 using System.Security.Cryptography;
 using System.Text;

@@ -21,7 +21,7 @@ namespace MibeVio.Tests
             using (Harness h = new Harness())
             {
                 string csv = Path.Combine(h.Dir, "out", "plates.csv");
-                WriteVideoConfig(h, h.Picture("car.png", "ABC 123"),
+                WriteVideoConfig(h, h.Picture("two.png", "ABC 123", "XYZ 789"),
                     "<ExportSettings><ExortCSV>True</ExortCSV><CSVFilePath>" + csv + "</CSVFilePath><IgnoreDuplicates>True</IgnoreDuplicates></ExportSettings>");
                 h.Start();
 
@@ -31,11 +31,13 @@ namespace MibeVio.Tests
                 h.Find<Button>("btnStop").PerformClick();
 
                 DataGridView grid = h.Find<DataGridView>("dataGridViewPlates");
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("ABC 123", grid.Rows[0].Cells["colPlate"].Value);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("XYZ 789", grid.Rows[0].Cells["colPlate"].Value);
+                Assert.Equal("ABC 123", grid.Rows[1].Cells["colPlate"].Value);
                 string[] lines = File.ReadAllLines(csv);
-                Assert.Single(lines);
+                Assert.Equal(2, lines.Length);
                 Assert.EndsWith(",ABC 123,", lines[0]);
+                Assert.EndsWith(",XYZ 789,", lines[1]);
             }
         }
 
