@@ -243,7 +243,14 @@ namespace MibeVio
         private System.Drawing.Image GetPlateImage(string fileName, LicensePlate plate)
         {
             System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(fileName);
+            return GetPlateImage(bmp, plate);
+        }
 
+        /// <summary>
+        /// The plate cut out of the picture; a 1x1 bitmap when its bounds fall outside.
+        /// </summary>
+        internal static System.Drawing.Image GetPlateImage(System.Drawing.Bitmap bmp, LicensePlate plate)
+        {
             // Plate bounds are inclusive, hence the +1. Example: Left 100 and Right 199 give a
             // width of 100.
             Rectangle rect = new Rectangle(plate.Left, plate.Top, plate.Right - plate.Left + 1, plate.Bottom - plate.Top + 1);
@@ -257,6 +264,14 @@ namespace MibeVio
             {
                 return new System.Drawing.Bitmap(1, 1);
             }
+        }
+
+        /// <summary>
+        /// One plate as the results show it, in still-image and video mode alike.
+        /// </summary>
+        internal static string GetPlateText(LicensePlate p, string sCountry)
+        {
+            return p.Text + (p.Text2.Length > 0 ? " [" + p.Text2 + "]" : "") + (sCountry.Length > 0 ? " (" + sCountry + ")" : "");
         }
 
         private void Worker()
@@ -297,7 +312,7 @@ namespace MibeVio
                             if (text.Length > 0)
                                 text += ", ";
                             string sCountry = utils.GetCountryCode(p.CountryCode);
-                            text += p.Text + (p.Text2.Length > 0 ? " [" + p.Text2 + "]" : "") + (sCountry.Length > 0 ? " (" + sCountry + ")" : "");
+                            text += GetPlateText(p, sCountry);
                             System.Drawing.Image img1 = GetPlateImage(fileName, p);
                             if (img == null)
                                 img = img1;

@@ -164,22 +164,13 @@ namespace MibeVio
             foreach (LicensePlate p in plates)
             {
                 string sCountry = utils.GetCountryCode(p.CountryCode);
-                string text = p.Text + (p.Text2.Length > 0 ? " [" + p.Text2 + "]" : "") + (sCountry.Length > 0 ? " (" + sCountry + ")" : "");
+                string text = FormMain.GetPlateText(p, sCountry);
                 plateTexts.Add(text);
                 if (exportSettings.IgnoreDuplicates && lastPlateTexts.Contains(text))
                     continue;
 
-                System.Drawing.Image plateImage;
-                try
-                {
-                    plateImage = ((Bitmap)image).Clone(new Rectangle(p.Left, p.Top, p.Right - p.Left + 1, p.Bottom - p.Top + 1), image.PixelFormat);
-                }
-                catch (Exception)
-                {
-                    plateImage = new Bitmap(1, 1);
-                }
                 // The newest plate goes on top.
-                dataGridViewPlates.Rows.Insert(0, DateTime.Now.ToString(), text, plateImage);
+                dataGridViewPlates.Rows.Insert(0, DateTime.Now.ToString(), text, FormMain.GetPlateImage((Bitmap)image, p));
 
                 Export(p, sCountry, image);
             }
