@@ -27,22 +27,22 @@ namespace MibeVio
                 {
                     try
                     {
-                        // A bare file name gives an empty directory, and CreateDirectory throws on
-                        // that, which ends in the catch branch with no writer.
+                        // Any writer left from an earlier path is closed first, even when the new
+                        // path fails, so the class holds at most one open CSV file.
+                        if (streamWriter != null)
+                        {
+                            streamWriter.Close();
+                        }
+                        // A bare file name gives an empty directory: the file goes in the current
+                        // one.
                         string t = Path.GetDirectoryName(csvFilePath);
-                        if (!Directory.Exists(t))
+                        if (t.Length > 0 && !Directory.Exists(t))
                         {
                             Directory.CreateDirectory(t);
                         }
                         if (!File.Exists(csvFilePath))
                         {
                             File.Create(csvFilePath).Close();
-                        }
-                        // Any writer left from an earlier path is closed first, so the class holds
-                        // at most one open CSV file.
-                        if (streamWriter != null)
-                        {
-                            streamWriter.Close();
                         }
                         // Opens in append mode, so rows from earlier runs stay in the file and new
                         // ones go after them.

@@ -242,8 +242,8 @@ namespace MibeVio
 
         private System.Drawing.Image GetPlateImage(string fileName, LicensePlate plate)
         {
-            System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(fileName);
-            return GetPlateImage(bmp, plate);
+            using (System.Drawing.Bitmap bmp = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(fileName))
+                return GetPlateImage(bmp, plate);
         }
 
         /// <summary>
@@ -324,6 +324,9 @@ namespace MibeVio
                                 Graphics gr = Graphics.FromImage(img2);
                                 gr.DrawImage(img, 0, 0);
                                 gr.DrawImage(img1, img.Width, 0);
+                                gr.Dispose();
+                                img.Dispose();
+                                img1.Dispose();
                                 img = img2;
                             }
                         }
@@ -598,6 +601,7 @@ namespace MibeVio
                     // Two nested outlines give a border 2 px thick.
                     gr.DrawRectangle(Pens.Green, x1, y1, w, h);
                     gr.DrawRectangle(Pens.Green, x1 + 1, y1 + 1, w - 2, h - 2);
+                    gr.Dispose();
                     pictureBox1.Refresh();
                 }
                 catch (Exception)
@@ -662,10 +666,12 @@ namespace MibeVio
 
                 if (this.dataGridViewImages.Rows[e.RowIndex].Selected)
                 {
+                    backColorBrush.Dispose();
                     backColorBrush = new SolidBrush(e.CellStyle.SelectionBackColor);
                 }
 
                 e.Graphics.FillRectangle(backColorBrush, e.CellBounds);
+                backColorBrush.Dispose();
 
                 // 最初に罫線部分を描いてしまう。さもなきゃ、Cellの描画に上書きされて着いたり、着かなかったりする・・・
                 // 下
@@ -682,6 +688,8 @@ namespace MibeVio
                 e.Graphics.DrawLine(gridLinePen,
                 e.CellBounds.Left, e.CellBounds.Top,
                 e.CellBounds.Left, e.CellBounds.Bottom);
+                gridLinePen.Dispose();
+                gridBrush.Dispose();
 
 
                 // ここから下記言う処理を行う

@@ -90,16 +90,21 @@ namespace MibeVio.Tests
                 ExportSettings b = new ExportSettings();
                 b.CSVFilePath = csv;
                 b.streamWriter.WriteLine("second");
-                b.streamWriter.Close();
+                // A path that cannot be opened still closes the old writer, and keeps its rows.
+                b.CSVFilePath = Path.Combine(csv, "plates.csv");
+                Assert.Null(b.streamWriter);
                 Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(csv));
 
-                // A bare file name has no folder to create: no writer.
+                // A bare file name goes in the current folder.
+                Environment.CurrentDirectory = dir;
                 ExportSettings c = new ExportSettings();
                 c.CSVFilePath = "plates.csv";
-                Assert.Null(c.streamWriter);
+                c.streamWriter.Close();
+                Assert.True(File.Exists(Path.Combine(dir, "plates.csv")));
             }
             finally
             {
+                Environment.CurrentDirectory = Path.GetTempPath();
                 Directory.Delete(dir, true);
             }
         }
