@@ -1,5 +1,5 @@
 /*
- * Stand-in for COM and the video capture library whose interop is in 002_DTKVideoCapLib, which
+ * Stand-in for COM and the video capture library whose interop is in DTKVideoCapLib, which
  * Linux does not have. Built into libole32.dll.so, it gives Mono the CoCreateInstance that
  * `new VideoCaptureClass()` calls, and a VideoCapture object whose "video" is the picture file
  * named in <VideoSource>: every frame is that picture, loaded with libgdiplus. There is no device,
