@@ -28,7 +28,7 @@ namespace MibeVio
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             // Lets the form's KeyDown see Ctrl+R even when a child control has the focus.
             this.KeyPreview = true;
@@ -49,7 +49,7 @@ namespace MibeVio
             videoModeControl.AutoStart();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveConfig();
 
@@ -75,16 +75,16 @@ namespace MibeVio
                 {
                     using (StreamReader sr = new StreamReader(s))
                     {
-                        string sLicenseFileContent = sr.ReadToEnd();
+                        string sConfigFileContent = sr.ReadToEnd();
                         // The embedded defaults hold paths under "C:\Program Files\"; they are
                         // rewritten to the x86 program folder whenever that folder path is
                         // non-empty.
                         if (System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86).Length > 0)
                         {
-                            sLicenseFileContent = sLicenseFileContent.Replace(@"C:\Program Files\", System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\");
+                            sConfigFileContent = sConfigFileContent.Replace(@"C:\Program Files\", System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\");
                         }
 
-                        File.WriteAllText(configFilePath, sLicenseFileContent);
+                        File.WriteAllText(configFilePath, sConfigFileContent);
                     }
                 }
 
@@ -94,8 +94,8 @@ namespace MibeVio
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.Load(configFilePath);
-                    XmlNode myNode = doc.DocumentElement;
-                    foreach (XmlNode node in myNode.ChildNodes)
+                    XmlNode root = doc.DocumentElement;
+                    foreach (XmlNode node in root.ChildNodes)
                     {
                         if (node.Name == "VideoModeConfiguration")
                             videoModeControl.LoadConfig(node.InnerText);
