@@ -42,7 +42,7 @@ namespace MibeVio
             this.Text += (IntPtr.Size == 8 ? " (x64)" : " (x86)") + " Version: " + utils.LibraryVersion;
 
             dataGridViewImages.EnableHeadersVisualStyles = false;
-            ((DataGridViewImageColumn)dataGridViewImages.Columns["colImage"]).DefaultCellStyle.NullValue = null;
+            dataGridViewImages.Columns["colImage"].DefaultCellStyle.NullValue = null;
 
             videoModeControl.Dock = DockStyle.Fill;
             this.tabPageVideo.Controls.Add(videoModeControl);
@@ -257,8 +257,7 @@ namespace MibeVio
 
             try
             {
-                System.Drawing.Image img = bmp.Clone(rect, bmp.PixelFormat);
-                return img;
+                return bmp.Clone(rect, bmp.PixelFormat);
             }
             catch (Exception)
             {
@@ -551,8 +550,8 @@ namespace MibeVio
 
             var c = pictureBox1.Size;
             var i = pictureBox1.Image.Size;
-            float ratioX = (float)c.Width / (float)i.Width;
-            float ratioY = (float)c.Height / (float)i.Height;
+            float ratioX = (float)c.Width / i.Width;
+            float ratioY = (float)c.Height / i.Height;
             float x0 = 0;
             float y0 = 0;
             float zoomRatio = 1;
