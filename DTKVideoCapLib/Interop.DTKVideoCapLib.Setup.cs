@@ -8,7 +8,7 @@ namespace DTKVideoCapLib
 	/// The MPEG-4 codec settings use the same XML get and set pair as the other components. DispIds
 	/// 1 and 2 must match the native type library.
 	/// </summary>
-	[Guid("1E855C99-D73C-4EA1-82B1-CC2812B65DD2"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("1E855C99-D73C-4EA1-82B1-CC2812B65DD2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface ICodecMPEG4
 	{
 		[DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

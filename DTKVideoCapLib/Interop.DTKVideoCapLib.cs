@@ -9,7 +9,7 @@ namespace DTKVideoCapLib
 	/// order here. Reordering, inserting or removing members makes calls reach the wrong native
 	/// method.
 	/// </summary>
-	[Guid("96DD6AF2-3802-43BF-A159-09BBA412FAFE"), ComImport, TypeLibType((short) 0x10C0)]
+	[Guid("96DD6AF2-3802-43BF-A159-09BBA412FAFE"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IMotionZone
 	{
 		/// <summary>
@@ -31,7 +31,7 @@ namespace DTKVideoCapLib
 	/// Add and Remove take the coclass interface MotionZone rather than IMotionZone. A
 	/// MotionZoneClass instance passes as that interface.
 	/// </summary>
-	[Guid("0970CF50-678B-4E7F-A686-25F32D433072"), ComImport, TypeLibType((short) 0x10C0)]
+	[Guid("0970CF50-678B-4E7F-A686-25F32D433072"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IMotionZoneCollection
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -51,7 +51,7 @@ namespace DTKVideoCapLib
 	/// Overlays travel as plain IUnknown, so any COM object can be passed to Add. The native side
 	/// decides which overlay types it accepts.
 	/// </summary>
-	[TypeLibType((short) 0x10C0), Guid("95817658-0CDA-4B86-AC88-54591E232068"), ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("95817658-0CDA-4B86-AC88-54591E232068"), ComImport]
 	public interface IOverlayCollection
 	{
 		[DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -71,7 +71,7 @@ namespace DTKVideoCapLib
 	/// The bitmap handle comes back as a 64-bit value. Narrowing it to int would lose the upper
 	/// half on 64-bit processes.
 	/// </summary>
-	[ComImport, Guid("BDB5CFCC-22A5-4296-9D02-85485BEB39E0"), TypeLibType((short) 0x10C0)]
+	[ComImport, Guid("BDB5CFCC-22A5-4296-9D02-85485BEB39E0"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IFrameImage
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
@@ -79,10 +79,10 @@ namespace DTKVideoCapLib
 	}
 
 	/// <summary>
-	/// ClassInterface 0 is ClassInterfaceType.None, so no class interface is generated. Calls go
-	/// through IImageOverlay, whose DispIds these members repeat.
+	/// ClassInterfaceType.None: no class interface is generated. Calls go through IImageOverlay,
+	/// whose DispIds these members repeat.
 	/// </summary>
-	[ClassInterface((short) 0), TypeLibType((short) 2), Guid("88F1B1E3-CBE5-4FD5-BF16-FEAA4ABB6082"), ComImport]
+	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("88F1B1E3-CBE5-4FD5-BF16-FEAA4ABB6082"), ComImport]
 	public class ImageOverlayClass : IImageOverlay, ImageOverlay
 	{
 		/// <summary>
@@ -111,7 +111,7 @@ namespace DTKVideoCapLib
 	/// The DispIds must stay equal to those on VideoCaptureClass, because late-bound callers
 	/// dispatch by these numbers.
 	/// </summary>
-	[TypeLibType((short) 0x10C0), Guid("9CA41286-ED2E-456B-9A5C-164717A84DF9"), ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("9CA41286-ED2E-456B-9A5C-164717A84DF9"), ComImport]
 	public interface IVideoCapture
 	{
 		[DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -150,7 +150,7 @@ namespace DTKVideoCapLib
 	/// The ComSourceInterfaces string is a list of event interface names that ends in a double
 	/// null. The _Event interface exposes those events as .NET events.
 	/// </summary>
-	[TypeLibType((short) 0x22), Guid("36C6D1BE-DF51-4A4D-B1F0-2D8422FAB6A7"), ComSourceInterfaces("DTKVideoCapLib._IVideoDisplayControlEvents\0\0"), ClassInterface((short) 0), ComImport]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("36C6D1BE-DF51-4A4D-B1F0-2D8422FAB6A7"), ComSourceInterfaces("DTKVideoCapLib._IVideoDisplayControlEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
 	public class VideoDisplayControlClass : IVideoDisplayControl, VideoDisplayControl, _IVideoDisplayControlEvents_Event
 	{
 		[DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -158,10 +158,10 @@ namespace DTKVideoCapLib
 	}
 
 	/// <summary>
-	/// TypeLibType 2 marks a creatable coclass. Instances can be made with new, and the runtime
-	/// activates the native class by this Guid.
+	/// TypeLibTypeFlags.FCanCreate marks a creatable coclass. Instances can be made with new, and
+	/// the runtime activates the native class by this Guid.
 	/// </summary>
-	[Guid("23B5181A-9C39-462A-AF40-034A4532A287"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+	[Guid("23B5181A-9C39-462A-AF40-034A4532A287"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
 	public class MotionZoneCollectionClass : IMotionZoneCollection, MotionZoneCollection
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -177,7 +177,7 @@ namespace DTKVideoCapLib
 		public virtual extern void Clear();
 	}
 
-	[Guid("39A5483D-152C-4628-80D6-28DC92F97751"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("39A5483D-152C-4628-80D6-28DC92F97751"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IImageOverlay
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -197,7 +197,7 @@ namespace DTKVideoCapLib
 	/// The IP camera is configured only through XML strings. Read the current XML with GetConfigXml
 	/// before changing it with SetConfigXml.
 	/// </summary>
-	[Guid("890B4A72-9A2E-4113-9642-50D1383465CC"), ComImport, TypeLibType((short) 0x10C0)]
+	[Guid("890B4A72-9A2E-4113-9642-50D1383465CC"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IIPCamera
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
@@ -207,7 +207,7 @@ namespace DTKVideoCapLib
 		void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[ClassInterface((short) 0), TypeLibType((short) 2), Guid("9EC20369-0FDC-431C-858B-8EFAA2D889F4"), ComImport]
+	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("9EC20369-0FDC-431C-858B-8EFAA2D889F4"), ComImport]
 	public class IPCameraClass : IIPCamera, IPCamera
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
@@ -217,7 +217,7 @@ namespace DTKVideoCapLib
 		public virtual extern void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[ClassInterface((short) 0), ComImport, Guid("F1F1FD36-F01B-440E-8149-47DDDFBB614C"), TypeLibType((short) 2)]
+	[ClassInterface(ClassInterfaceType.None), ComImport, Guid("F1F1FD36-F01B-440E-8149-47DDDFBB614C"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class MotionZoneClass : IMotionZone, MotionZone
 	{
 		[DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -227,7 +227,7 @@ namespace DTKVideoCapLib
 		public virtual extern void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[Guid("70AF59AC-483A-4935-B493-833D39869646"), ComImport, TypeLibType((short) 0x10C0)]
+	[Guid("70AF59AC-483A-4935-B493-833D39869646"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IVideoFile
 	{
 		[DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -237,7 +237,7 @@ namespace DTKVideoCapLib
 		void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[Guid("32FBD980-57C3-416B-810C-E8A8FAF3B248"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("32FBD980-57C3-416B-810C-E8A8FAF3B248"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IVideoDisplayControl
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
@@ -248,7 +248,7 @@ namespace DTKVideoCapLib
 	/// Both settings are process-wide utilities passed as BSTRs, so call them before creating
 	/// capture objects that should be affected.
 	/// </summary>
-	[Guid("CBC37783-5C75-475B-8611-93C9CA7BD3EC"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("CBC37783-5C75-475B-8611-93C9CA7BD3EC"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IVideoCaptureUtils
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
@@ -258,7 +258,7 @@ namespace DTKVideoCapLib
 		void SetDeveloperLicenseKey([MarshalAs(UnmanagedType.BStr)] string licenseKey);
 	}
 
-	[Guid("0653A7C2-9541-43DD-840B-1C6D7A66A40D"), TypeLibType((short) 2), ComImport, ClassInterface((short) 0)]
+	[Guid("0653A7C2-9541-43DD-840B-1C6D7A66A40D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class VideoCaptureUtilsClass : IVideoCaptureUtils, VideoCaptureUtils
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
@@ -268,7 +268,7 @@ namespace DTKVideoCapLib
 		public virtual extern void SetDeveloperLicenseKey([MarshalAs(UnmanagedType.BStr)] string licenseKey);
 	}
 
-	[Guid("8A40EA7D-692C-40EE-9258-6436D1724739"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("8A40EA7D-692C-40EE-9258-6436D1724739"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IVideoDevice
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
@@ -285,7 +285,7 @@ namespace DTKVideoCapLib
 		void MakeCopy([MarshalAs(UnmanagedType.Interface)] out VideoDevice copy);
 	}
 
-	[ClassInterface((short) 0), Guid("2989DBF3-E379-478E-8E20-7C5EA35163E6"), ComImport, TypeLibType((short) 2)]
+	[ClassInterface(ClassInterfaceType.None), Guid("2989DBF3-E379-478E-8E20-7C5EA35163E6"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class VideoDeviceClass : IVideoDevice, VideoDevice
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
@@ -302,7 +302,7 @@ namespace DTKVideoCapLib
 	/// Every extern member repeats the DispId of the matching IVideoCapture member. A mismatch
 	/// would send late-bound calls to a different method.
 	/// </summary>
-	[ClassInterface((short) 0), ComSourceInterfaces("DTKVideoCapLib._IVideoCaptureEvents\0\0"), Guid("921C1241-1FA6-4928-B3C0-3DF9232349F9"), ComImport, TypeLibType((short) 2)]
+	[ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DTKVideoCapLib._IVideoCaptureEvents\0\0"), Guid("921C1241-1FA6-4928-B3C0-3DF9232349F9"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class VideoCaptureClass : IVideoCapture, VideoCapture, _IVideoCaptureEvents_Event
 	{
 		[DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -339,7 +339,7 @@ namespace DTKVideoCapLib
 		public virtual extern long GetFileCurrentTimestamp();
 	}
 
-	[Guid("6804FF4B-913B-4B82-A761-5CCAF6650205"), TypeLibType((short) 0x10C0), ComImport]
+	[Guid("6804FF4B-913B-4B82-A761-5CCAF6650205"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IOutputVideoFile
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -349,7 +349,7 @@ namespace DTKVideoCapLib
 		void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[ClassInterface((short) 0), TypeLibType((short) 2), Guid("72480A5A-EBA2-41C3-8104-F6D369F4036F"), ComImport]
+	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("72480A5A-EBA2-41C3-8104-F6D369F4036F"), ComImport]
 	public class OutputVideoFileClass : IOutputVideoFile, OutputVideoFile
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -359,7 +359,7 @@ namespace DTKVideoCapLib
 		public virtual extern void SetConfigXml([In, MarshalAs(UnmanagedType.BStr)] string configXml);
 	}
 
-	[Guid("9479C137-135E-467D-9360-471E37E25D0E"), ComImport, ClassInterface((short) 0), TypeLibType((short) 2)]
+	[Guid("9479C137-135E-467D-9360-471E37E25D0E"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class OverlayCollectionClass : IOverlayCollection, OverlayCollection
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -479,12 +479,12 @@ namespace DTKVideoCapLib
 	/// <summary>
 	/// The event interfaces declare no events, since nothing here subscribes to them.
 	/// </summary>
-	[ComVisible(false), TypeLibType((short) 0x10)]
+	[ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface _IVideoCaptureEvents_Event
 	{
 	}
 
-	[ComVisible(false), TypeLibType((short) 0x10)]
+	[ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface _IVideoDisplayControlEvents_Event
 	{
 	}
